@@ -14,10 +14,8 @@ public class RecruitedPetSkillSlot : LabelBtn {
     public void SetSkillIcon(int skillID){
         this.skillID = skillID;
 
-        // The icon is set only when the download callback runs, so a slot reused before then can
-        // end up showing an earlier request's texture.
         ResourceCtr.DownLoad(TextureLoader.GetSkillIconTexture(skillID), delegate(UnityEngine.Object ob) {
-            if(icon != null){
+            if(icon != null && this.skillID == skillID){
                 icon.mainTexture = ob as Texture;
             }
         }, ResourceCtr.PRIORITY.NORMAL);
@@ -60,7 +58,7 @@ public class RecruitedPetSkillSlot : LabelBtn {
 
         ResourceCtr.DownLoad(TextureLoader.GetLineageIcon(skillID), 
             delegate(UnityEngine.Object ob) {
-            if(icon != null){
+            if(icon != null && skillID == id){
                 icon.mainTexture = ob as Texture;
             }
         }, ResourceCtr.PRIORITY.NORMAL);

@@ -29,6 +29,9 @@ public class JobTests : Scene
 		Assert.EndsWith("skillicon_12", Icon());
 		slot.SetLineageIcon(4);
 		Assert.EndsWith("lineageicon_4", Icon());
+		slot.SetSkillIcon(5);
+		slot.ClearSkillIcon(new UnityEngine.Texture { name = "empty" });
+		Assert.Equal("empty", Icon());
 		slot.SetGiftIcon(2003);
 		Assert.False(slot.gameObject.activeSelf);
 		slot.SetGiftIcon(2001);
