@@ -19,7 +19,7 @@ public class EquipPopMenu : MonoBehaviour
 				Hide();
 			};
 			unequip.ClickHandler += delegate(GameObject sender) {
-				string pos = ContainerM.GetFreePos((Logic.Container)ME.user, 1);
+				string pos = ContainerM.GetFreePos(ME.user, 1);
 				// A null or empty slot means the bag is full, so nothing is sent or moved.
 				if (string.IsNullOrEmpty(pos))
 				{

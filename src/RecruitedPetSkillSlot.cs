@@ -33,12 +33,12 @@ public class RecruitedPetSkillSlot : LabelBtn {
             return;
         }
         gameObject.SetActive(true);
-        ResourceCtr.DownLoad("Textures/skillIcon/skillicon_" + talentGroupInfo.Query<int>("icon").ToString(), (ResourceCtr.DownLoadHook)(textrue =>
+        ResourceCtr.DownLoad("Textures/skillIcon/skillicon_" + talentGroupInfo.Query<int>("icon"), texture =>
         {
-            if (!(icon != null))
+            if (icon == null)
                 return;
-            icon.mainTexture = textrue as Texture;
-        }), ResourceCtr.PRIORITY.NORMAL);
+            icon.mainTexture = texture as Texture;
+        }, ResourceCtr.PRIORITY.NORMAL);
     }
     
     public void SetSkillLv(int lv){
